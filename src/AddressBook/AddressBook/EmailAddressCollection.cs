@@ -49,7 +49,7 @@ namespace WAB
 		
 		public void Remove(string email)
 		{
-			col.Remove(email);
+			col.Remove(email.ToLower());
 		}
 		
 	}
