@@ -106,6 +106,7 @@ public class AddressBookTests
 	{
 		Assert.True (new Contact ("Zed", "Sort", "zed@sort.example").Save());
 		Assert.True (new Contact ("Abe", "Sort", "abe@sort.example").Save());
+		Assert.True (new Contact (null, "Nofirst", "nofirst@sort.example").Save());
 		ContactCollection book = new AddressBook().Contacts;
 		book.Sort();
 

@@ -76,7 +76,7 @@ namespace WAB
 		{
 			Contact c = null;
 			c = obj as Contact;
-			int i = this.m_fname.CompareTo (c.m_fname);
+			int i = string.Compare (this.m_fname, c.m_fname);
 			return i;
 		}
 		
