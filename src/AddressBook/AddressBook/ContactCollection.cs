@@ -123,12 +123,12 @@ namespace WAB
 		
 		public class Enumerator : IEnumerator   
 		{
-			ArrayList intArr;
+			ArrayList contacts;
 			int Cursor;
 
-			public Enumerator (ArrayList intarr)   
+			public Enumerator (ArrayList contacts)   
 			{
-				intArr = intarr;
+				this.contacts = contacts;
 				Cursor = -1;
 			}
 			
@@ -140,12 +140,12 @@ namespace WAB
 			[return:MarshalAs(UnmanagedType.U1)]
 			public virtual bool MoveNext()   
 			{
-				if (Cursor < intArr.Count)
+				if (Cursor < contacts.Count)
 				{
 					Cursor++;
 				}
 				
-				byte b = (byte)(Cursor != intArr.Count? 1 : 0);
+				byte b = (byte)(Cursor != contacts.Count? 1 : 0);
 				return b != 0;
 			}
 
@@ -153,12 +153,12 @@ namespace WAB
 			{
 				get
 				{
-					if (Cursor < 0 || Cursor == intArr.Count)
+					if (Cursor < 0 || Cursor == contacts.Count)
 					{
 						throw new InvalidOperationException();
 					}
 	
-					object o =  intArr[Cursor];
+					object o =  contacts[Cursor];
 	
 					return o;
 				}

@@ -20,7 +20,7 @@ namespace WAB
 			}
 		}
 		
-		[System.Runtime.CompilerServices.IndexerName("Prefixes")]
+		[System.Runtime.CompilerServices.IndexerName("Addresses")]
 		public string this[int index]
 		{
 			get
