@@ -74,8 +74,7 @@ namespace WAB
 		
 		public virtual int CompareTo (object obj)
 		{
-			Contact c = null;
-			c = obj as Contact;
+			Contact c = obj as Contact;
 			int i = string.Compare (this.m_fname, c.m_fname);
 			return i;
 		}

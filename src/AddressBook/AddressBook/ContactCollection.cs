@@ -33,8 +33,7 @@ namespace WAB
 			int ci;
 			Contact t = null;
 			
-			Regex r = null;
-			r = new Regex (regex, RegexOptions.IgnoreCase);
+			Regex r = new Regex (regex, RegexOptions.IgnoreCase);
 
 			for (ti = 0; ti < col.Count; ti++)
 			{
@@ -42,7 +41,7 @@ namespace WAB
 				
 				for (ci = 0; ci < t.EmailAddresses.Count; ci++)
 				{
-					if (r.IsMatch (t.EmailAddresses[ci].ToString()) == true)
+					if (r.IsMatch (t.EmailAddresses[ci]) == true)
 					{
 						return t;
 					}
@@ -58,8 +57,7 @@ namespace WAB
 			int ti;
 			Contact t = null;
 			
-			Regex r = null;
-			r = new Regex (regex, RegexOptions.IgnoreCase);
+			Regex r = new Regex (regex, RegexOptions.IgnoreCase);
 
 			for (ti = 0; ti < col.Count; ti++)
 			{
@@ -145,8 +143,8 @@ namespace WAB
 					Cursor++;
 				}
 				
-				byte b = (byte)(Cursor != contacts.Count? 1 : 0);
-				return b != 0;
+				bool b = Cursor != contacts.Count;
+				return b;
 			}
 
 			public virtual object Current   
