@@ -443,7 +443,7 @@ namespace WAB
 			}
 		}
 		
-		[WABMapping (805371934u)]
+		[WABMapping (PR_DISPLAY_NAME)]
 		public string DisplayName
 		{
 			get
